@@ -35,9 +35,7 @@ public class AImovement5 : MonoBehaviour
     {
         pos_forward = GameObject.Find("forward5").transform;
         pos_backward = GameObject.Find("backward5").transform;
-        // This looks up "left", not "left5", so this ship shares that waypoint with whatever
-        // object carries the name.
-        pos_left = GameObject.Find("left").transform;
+        pos_left = GameObject.Find("left5").transform;
         pos_right = GameObject.Find("right5").transform;
         
         pos_upforward = GameObject.Find("upforward5").transform;

@@ -16,8 +16,7 @@ public class EnemyHealth : MonoBehaviour
 
     public void Start()
     {
-		// A choice outside 1..3, such as the 0 set by choiceCraftIsOne, leaves damage at its
-		// previous value, initially 10.
+		// A choice outside 1..3 leaves damage at its previous value, initially 10.
 		int item = SelectCraft.choice;
 
 		switch( item ){       	

@@ -15,8 +15,8 @@ public Image healthBar;
     }
 
     public void selectCraft(){
-    // Sets choice to 0, which EnemyHealth does not match, so enemy damage keeps its last value.
-    SelectCraft.choice = 0;
+    // Craft one: EnemyHealth sets the enemy damage to 7.
+    SelectCraft.choice = 1;
     healthyeah();
     highScore.Score = 0;
 

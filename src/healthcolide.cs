@@ -33,7 +33,7 @@ public class healthcolide : MonoBehaviour {
 		{
 			// Image clamps fillAmount to 0..1, so 0.8 becomes 1, not 1.1.
 			healthBar.fillAmount+=0.3f;
-			health_sp.amountfill = healthBar.fillAmount;
+			PlayerHealth.amountfill = healthBar.fillAmount;
 			GameObject.Destroy(desob);
 		}
 	}

@@ -231,7 +231,7 @@ namespace UnityEngine
     // One peer and no network: an RPC runs the [RPC] method of that name on this object's scripts.
     public class NetworkView : Behaviour
     {
-        public bool isMine { get; set; } = true;
+        public bool isMine => true;
 
         public void RPC(string name, RPCMode mode)
         {

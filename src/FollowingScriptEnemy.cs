@@ -54,9 +54,8 @@ public class FollowingScriptEnemy : MonoBehaviour
             // y is ignored.
             Vector3 vec = (target.position - enemyTransform.position) / 4;
             Quaternion direction = Quaternion.LookRotation(target.position - enemyTransform.position);
-                         // Time.deltaTime + damp is at least 3 with the default damp, and Slerp
-                         // clamps t to 1, so the rotation snaps to face the target each call.
-                         enemyTransform.rotation = Quaternion.Slerp(enemyTransform.rotation, direction, Time.deltaTime + damp);
+                         // Turns a damp-scaled share of the way each call, so the turn is smoothed.
+                         enemyTransform.rotation = Quaternion.Slerp(enemyTransform.rotation, direction, Time.deltaTime * damp);
 
 // Each enemynum owns a 0.02-wide window of timerr.timer, so enemies fire in turn; no window covers
 // 0.08 to 0.1.

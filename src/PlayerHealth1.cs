@@ -34,6 +34,8 @@ public class PlayerHealth1 : MonoBehaviour
 
 	public IEnumerator OnCollisionEnter(Collision collision){
     AudioSource audio = this.GetComponent<AudioSource>() as AudioSource;
+		// Health is shared: only the owned ship's collisions change it, not another player's copy.
+		if(!networkView.isMine) yield break;
 		if( collision.transform.name == "mp_missile(Clone)" ){
 		healthBar.fillAmount=healthBar.fillAmount-0.12f;
 		amountfill = healthBar.fillAmount;
@@ -64,8 +66,8 @@ public class PlayerHealth1 : MonoBehaviour
 				else on=2;
 		}
 		
-		// A health pickup sets the bar to 0.9 instead of adding to it.
-		if( collision.gameObject.tag == "health" )
+		// A health pickup raises the bar to 0.9; it never lowers it.
+		if( collision.gameObject.tag == "health" && healthBar.fillAmount < 0.9f )
 		{
 			amountfill = 0.9f;
 			healthBar.fillAmount = 0.9f;
@@ -76,8 +78,8 @@ public class PlayerHealth1 : MonoBehaviour
 
 	public void Update(){
 
-		// Fires the RPC every frame while health stays 0 and nothing resets it first.
-		if(amountfill == 0){
+		// Only the owned ship fires the RPC; its Respawn resets health, so it fires once.
+		if(amountfill == 0 && networkView.isMine){
 			Instantiate(parti, transform.position, transform.rotation);
 			networkView.RPC("Respawn", RPCMode.All);
 		}

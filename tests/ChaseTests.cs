@@ -30,6 +30,7 @@ public class ChaseTests : SceneTest
 
         FollowingScriptEnemy.check = 0;
         timerr.timer = 0.5f;
+        first.transform.rotation = Quaternion.LookRotation(craft.transform.position - first.transform.position);
         float before = Distance(first, craft.transform.position);
         Engine.Stay(trigger, craft);
         // Facing the craft, the step forward of 7 units a second goes all the way toward it.

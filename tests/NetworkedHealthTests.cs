@@ -10,11 +10,20 @@ public class NetworkedHealthTests : SceneTest
     {
         PlayerHealth1.amountfill = 1;
         Image bar = Make("bar").AddComponent<Image>();
+        // Another player's ship, as this peer sees it: hits on it leave this player's health alone.
+        GameObject other = Make("MPCraft", -5, 5, 5);
+        Engine.Proxy(other.AddComponent<NetworkView>());
+        PlayerHealth1 otherHealth = other.AddComponent<PlayerHealth1>();
+        otherHealth.healthBar = bar;
+        otherHealth.parti = Prefab("explosion").transform;
+        otherHealth.parti.gameObject.tag = "fx";
+        Engine.Touch(other, Make("mp_missile(Clone)"));
+        Assert.Equal(1, PlayerHealth1.amountfill);
         GameObject craft = Make("MPCraft", 5, 5, 5);
         craft.AddComponent<NetworkView>();
         PlayerHealth1 health = craft.AddComponent<PlayerHealth1>();
         health.healthBar = bar;
-        health.parti = Prefab("explosion").transform;
+        health.parti = otherHealth.parti;
         GameObject[] points = { Make("spawn1", 100, 50, 0), Make("spawn2", -100, 50, 0) };
         foreach (GameObject point in points)
         {
@@ -29,8 +38,11 @@ public class NetworkedHealthTests : SceneTest
         Assert.Equal(points[0].transform.rotation, craft.transform.rotation);
         Assert.Equal(1, bar.fillAmount);
         Assert.Equal(1, PlayerHealth1.amountfill);
-        Assert.NotNull(GameObject.Find("explosion(Clone)"));
+        // Only the owned ship explodes and respawns, once.
+        Assert.Single(GameObject.FindGameObjectsWithTag("fx"));
+        Assert.Equal(new Vector3(-5, 5, 5), other.transform.position);
 
+        Engine.Touch(craft, Make("mp_missile(Clone)"));
         GameObject pickup = Make("pickup");
         pickup.tag = "health";
         Engine.Touch(craft, pickup);

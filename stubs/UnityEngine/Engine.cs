@@ -36,6 +36,9 @@ namespace UnityEngine
             foreach (Transform child in prefab.transform.children) Prefab(child.gameObject);
         }
 
+        // Makes the view this peer's copy of another peer's object: isMine is false.
+        public static void Proxy(NetworkView view) => view.remote = true;
+
         internal static IEnumerable<GameObject> Scene() => objects.Where(o => !o.asset && o.activeInHierarchy);
 
         public static void Frame(float deltaTime)

@@ -231,7 +231,9 @@ namespace UnityEngine
     // One peer and no network: an RPC runs the [RPC] method of that name on this object's scripts.
     public class NetworkView : Behaviour
     {
-        public bool isMine => true;
+        internal bool remote;
+
+        public bool isMine => !remote;
 
         public void RPC(string name, RPCMode mode)
         {

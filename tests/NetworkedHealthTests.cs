@@ -10,20 +10,21 @@ public class NetworkedHealthTests : SceneTest
     {
         PlayerHealth1.amountfill = 1;
         Image bar = Make("bar").AddComponent<Image>();
+        GameObject explosion = Prefab("explosion");
+        explosion.tag = "fx";
         // Another player's ship, as this peer sees it: hits on it leave this player's health alone.
         GameObject other = Make("MPCraft", -5, 5, 5);
         Engine.Proxy(other.AddComponent<NetworkView>());
         PlayerHealth1 otherHealth = other.AddComponent<PlayerHealth1>();
         otherHealth.healthBar = bar;
-        otherHealth.parti = Prefab("explosion").transform;
-        otherHealth.parti.gameObject.tag = "fx";
+        otherHealth.parti = explosion.transform;
         Engine.Touch(other, Make("mp_missile(Clone)"));
         Assert.Equal(1, PlayerHealth1.amountfill);
         GameObject craft = Make("MPCraft", 5, 5, 5);
         craft.AddComponent<NetworkView>();
         PlayerHealth1 health = craft.AddComponent<PlayerHealth1>();
         health.healthBar = bar;
-        health.parti = otherHealth.parti;
+        health.parti = explosion.transform;
         GameObject[] points = { Make("spawn1", 100, 50, 0), Make("spawn2", -100, 50, 0) };
         foreach (GameObject point in points)
         {

@@ -39,11 +39,11 @@ public class FollowingScriptEnemy : MonoBehaviour
             // catch disables the chase scripts on all five spheres.
             target = GameObject.Find("SpaceCraft").transform;
         }catch(System.Exception){
-            ((FollowingScriptEnemy)GameObject.Find("Sphere1").GetComponent(typeof(FollowingScriptEnemy))).enabled = false;
-            ((FollowingScriptEnemy)GameObject.Find("Sphere2").GetComponent(typeof(FollowingScriptEnemy))).enabled = false;
-            ((FollowingScriptEnemy)GameObject.Find("Sphere3").GetComponent(typeof(FollowingScriptEnemy))).enabled = false;
-            ((FollowingScriptEnemy)GameObject.Find("Sphere4").GetComponent(typeof(FollowingScriptEnemy))).enabled = false;
-            ((FollowingScriptEnemy)GameObject.Find("Sphere5").GetComponent(typeof(FollowingScriptEnemy))).enabled = false;
+            GameObject.Find("Sphere1").GetComponent<FollowingScriptEnemy>().enabled = false;
+            GameObject.Find("Sphere2").GetComponent<FollowingScriptEnemy>().enabled = false;
+            GameObject.Find("Sphere3").GetComponent<FollowingScriptEnemy>().enabled = false;
+            GameObject.Find("Sphere4").GetComponent<FollowingScriptEnemy>().enabled = false;
+            GameObject.Find("Sphere5").GetComponent<FollowingScriptEnemy>().enabled = false;
         }
     }
 

@@ -35,7 +35,7 @@ public class PlayerHealth : MonoBehaviour
     public void Start()
     {
     	imagee = GameObject.Find("ImageYeh").transform;
-    	healthBar = ((Image)imagee.GetComponent(typeof(Image)));
+    	healthBar = imagee.GetComponent<Image>();
     	int gr = 255;
     	
     	Color tempColor = healthBar.color;
@@ -58,7 +58,7 @@ public class PlayerHealth : MonoBehaviour
 	/// seconds.
 	/// </summary>
 	public IEnumerator OnCollisionEnter(Collision collision){
-    AudioSource audio = this.GetComponent<AudioSource>() as AudioSource;
+    AudioSource audio = this.GetComponent<AudioSource>();
 		if( collision.transform.name == "missileEnemy(Clone)" ){
 		healthBar.fillAmount=healthBar.fillAmount-0.12f;
 		amountfill = healthBar.fillAmount;
@@ -144,7 +144,7 @@ public class PlayerHealth : MonoBehaviour
 
         // The bar is looked up again every frame, so "ImageYeh" must stay in the scene.
         imagee = GameObject.Find("ImageYeh").transform;
-    	healthBar = ((Image)imagee.GetComponent(typeof(Image)));
+    	healthBar = imagee.GetComponent<Image>();
 
         if(amountfill > 0.9f){
     	int gr = 255;
@@ -170,11 +170,11 @@ public class PlayerHealth : MonoBehaviour
 			Destroy(this.gameObject);
             pause.active = false;
 			gameover.active = true;
-            ((FollowingScriptEnemy)GameObject.Find("Sphere1").GetComponent(typeof(FollowingScriptEnemy))).enabled = false;
-            ((FollowingScriptEnemy)GameObject.Find("Sphere2").GetComponent(typeof(FollowingScriptEnemy))).enabled = false;
-            ((FollowingScriptEnemy)GameObject.Find("Sphere3").GetComponent(typeof(FollowingScriptEnemy))).enabled = false;
-            ((FollowingScriptEnemy)GameObject.Find("Sphere4").GetComponent(typeof(FollowingScriptEnemy))).enabled = false;
-            ((FollowingScriptEnemy)GameObject.Find("Sphere5").GetComponent(typeof(FollowingScriptEnemy))).enabled = false;
+            GameObject.Find("Sphere1").GetComponent<FollowingScriptEnemy>().enabled = false;
+            GameObject.Find("Sphere2").GetComponent<FollowingScriptEnemy>().enabled = false;
+            GameObject.Find("Sphere3").GetComponent<FollowingScriptEnemy>().enabled = false;
+            GameObject.Find("Sphere4").GetComponent<FollowingScriptEnemy>().enabled = false;
+            GameObject.Find("Sphere5").GetComponent<FollowingScriptEnemy>().enabled = false;
         }
 
 	}

@@ -33,7 +33,7 @@ public class PlayerHealth1 : MonoBehaviour
     public static int y;
 
 	public IEnumerator OnCollisionEnter(Collision collision){
-    AudioSource audio = this.GetComponent<AudioSource>() as AudioSource;
+    AudioSource audio = this.GetComponent<AudioSource>();
 		// Health is shared: only the owned ship's collisions change it, not another player's copy.
 		if(!networkView.isMine) yield break;
 		if( collision.transform.name == "mp_missile(Clone)" ){

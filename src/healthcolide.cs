@@ -14,7 +14,7 @@ public class healthcolide : MonoBehaviour {
 	{
 		 target = GameObject.Find ("SpaceCraft").transform;
 		 imagee = GameObject.Find ("ImageYeh").transform;
-		 healthBar= imagee.GetComponent(typeof(Image) as System.Type) as Image;
+		 healthBar= imagee.GetComponent<Image>();
 	}
 	
 	public virtual void Update () 

@@ -12,6 +12,6 @@ public class highScore : MonoBehaviour
 
     public void Update()
     {
-        ((Text)GetComponent(typeof(Text))).text = Score.ToString();
+        GetComponent<Text>().text = Score.ToString();
     }
 }

@@ -34,7 +34,7 @@ public class SelectCraftTests : SceneTest
         Assert.Equal(1, PlayerHealth.amountfill);
         Assert.Equal(0, highScore.Score);
 
-        ((EnemyHealth)spawned[1].GetComponent(typeof(EnemyHealth))).health = 0;
+        spawned[1].GetComponent<EnemyHealth>().health = 0;
         Engine.Touch(spawned[1], Make("missilePrefab(Clone)"));
         Run(0.1f);
         GameObject[] now = GameObject.FindGameObjectsWithTag("Enemy");

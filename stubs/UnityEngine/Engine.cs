@@ -73,7 +73,7 @@ namespace UnityEngine
         // OnTriggerStay with the other's collider to the trigger's scripts.
         public static void Stay(GameObject trigger, GameObject other)
         {
-            Deliver(trigger, "OnTriggerStay", other.GetComponent(typeof(Collider)));
+            Deliver(trigger, "OnTriggerStay", other.GetComponent<Collider>());
         }
 
         static bool Runs(MonoBehaviour script) => script.enabled && script.gameObject.activeInHierarchy && !script.gameObject.destroyed;

@@ -69,6 +69,8 @@ namespace UnityEngine
 
         public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 
+        public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
+
         // Active objects of the running scene only; null when none.
         public static GameObject Find(string name) => Engine.Scene().FirstOrDefault(o => o.name == name);
 
@@ -104,9 +106,7 @@ namespace UnityEngine
 
         public NetworkView networkView => GetComponent<NetworkView>();
 
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
-
-        public T GetComponent<T>() where T : Component => (T)gameObject.GetComponent(typeof(T));
+        public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
         internal Component Clone() => (Component)MemberwiseClone();
 

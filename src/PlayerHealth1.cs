@@ -94,7 +94,7 @@ public class PlayerHealth1 : MonoBehaviour
 		if (networkView.isMine)
 		{
 		
-		healthBar.fillAmount=(float)1;
+		healthBar.fillAmount=1;
 		amountfill = healthBar.fillAmount;
 		
 		GameObject[] gos;

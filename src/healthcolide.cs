@@ -23,7 +23,7 @@ public class healthcolide : MonoBehaviour {
 
 		target = GameObject.Find ("SpaceCraft").transform;
 		// Expires once more than 18 seconds of frame time have accumulated.
-		if (!(timer <= 18)) {
+		if (timer > 18) {
 			GameObject.Destroy (desob);
 		}
 	}
